@@ -12,8 +12,8 @@ namespace Converter
         public string Value2
         {
             get { return _value2; }
-            // Parses base-2 text into uint; empty text parses as 0, invalid digits or values above
-            // 32 bits throw, leaving the fields unchanged.
+            // Parses base-2 text into uint; empty text, invalid digits or values above 32 bits
+            // throw, leaving the fields unchanged.
             set { Value10 = Convert.ToUInt32(value, 2); }
         }
         public string Value8
